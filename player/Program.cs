@@ -51,11 +51,14 @@ public static class Program
 				for (int frame = (int)Math.Round(Number(a[0]) * 60); frame > 0; frame--) Engine.Frame();
 				break;
 			case "click":
-				GameObject button = GameObject.Find(a[0]);
-				if (button.GetComponent<tk2dButton>().enabled && button.GetComponent<BoxCollider>().enabled)
-					Engine.Frame(() => GameObject.Find(a[1]).SendMessage(a[2], Argument(a, 3)));
-				else
-					Console.WriteLine($"{a[0]} is off");
+				Engine.Frame(() =>
+				{
+					GameObject button = GameObject.Find(a[0]);
+					if (button.GetComponent<tk2dButton>().enabled && button.GetComponent<BoxCollider>().enabled)
+						GameObject.Find(a[1]).SendMessage(a[2], Argument(a, 3));
+					else
+						Console.WriteLine($"{a[0]} is off");
+				});
 				break;
 			case "send":
 				Engine.Frame(() => GameObject.Find(a[0]).SendMessage(a[1], Argument(a, 2)));

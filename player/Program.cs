@@ -18,18 +18,21 @@ public static class Program
 	{
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		TextReader input = args.Length > 0 ? File.OpenText(args[0]) : Console.In;
-		for (string line; (line = input.ReadLine()) != null;)
+		for (string line; (line = input.ReadLine()) != null;) Execute(line);
+	}
+
+	/// <summary>Runs one command line; an error in it is printed and the player goes on.</summary>
+	public static void Execute(string line)
+	{
+		string[] words = Regex.Matches(line.Split('#')[0], "\"[^\"]*\"|\\S+").Select(m => m.Value.Trim('"')).ToArray();
+		if (words.Length == 0) return;
+		try
 		{
-			string[] words = Regex.Matches(line.Split('#')[0], "\"[^\"]*\"|\\S+").Select(m => m.Value.Trim('"')).ToArray();
-			if (words.Length == 0) continue;
-			try
-			{
-				Run(words[0], words.Skip(1).ToArray());
-			}
-			catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException || e is MissingMemberException)
-			{
-				Console.WriteLine($"error: {line.Trim()}: {e.Message}");
-			}
+			Run(words[0], words.Skip(1).ToArray());
+		}
+		catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException || e is MissingMemberException)
+		{
+			Console.WriteLine($"error: {line.Trim()}: {e.Message}");
 		}
 	}
 

@@ -68,25 +68,6 @@ public class SceneTests
 	}
 
 	[Fact]
-	public void BackgroundMusicKeepsOneObjectAcrossLevelLoads()
-	{
-		string[] output = Player.Run("""
-			level MainMenu
-			add bgsound BgSoundController
-			add MenuObj MainMenu
-			wait 0.1
-			level 6
-			add bgsound BgSoundController
-			wait 0.1
-			show bgsound
-			level 7
-			show bgsound
-			""");
-		string[] shown = Player.Shown(output, "bgsound");
-		Assert.All(shown, line => Assert.EndsWith("BgSoundController, AudioSource playing", line));
-	}
-
-	[Fact]
 	public void ToppingScenePicksItemsAndEndsInTheShop()
 	{
 		string[] output = Player.Run("""

@@ -137,17 +137,14 @@ namespace UnityEngine
 			Engine.invokes.Add(new Engine.Pending { owner = this, method = methodName, due = Time.time + time });
 		}
 
-		public Coroutine StartCoroutine(IEnumerator routine)
+		public void StartCoroutine(IEnumerator routine)
 		{
 			Engine.Pending coroutine = new Engine.Pending { owner = this, routine = routine };
 			if (Engine.Step(coroutine)) Engine.coroutines.Add(coroutine);
-			return new Coroutine();
 		}
 
 		public static void print(object message) { Debug.Log(message); }
 	}
-
-	public class Coroutine { }
 
 	public class WaitForSeconds
 	{

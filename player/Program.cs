@@ -30,7 +30,7 @@ public static class Program
 		{
 			Run(words[0], words.Skip(1).ToArray());
 		}
-		catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is ArgumentException || e is MissingMemberException)
+		catch (Exception e) when (e is FormatException || e is InvalidCastException || e is IndexOutOfRangeException || e is ArgumentException || e is MissingMemberException)
 		{
 			Console.WriteLine($"error: {line.Trim()}: {e.Message}");
 		}
@@ -45,7 +45,8 @@ public static class Program
 				Engine.EndOfFrame();
 				break;
 			case "add":
-				new GameObject(a[0]).AddComponent(ComponentType(a[1]));
+				Type type = ComponentType(a[1]);
+				new GameObject(a[0]).AddComponent(type);
 				break;
 			case "set":
 				Set(GameObject.Find(a[0]).GetComponent(ComponentType(a[1])) ?? throw new ArgumentException($"{a[0]} has no {a[1]}"), a[2], a[3]);
@@ -87,14 +88,19 @@ public static class Program
 			?? throw new ArgumentException($"unknown type '{name}'");
 	}
 
-	// An inspector value: a field or a property, given as a number, true/false or a scene object.
+	// An inspector value: a field or a property, given as a number, true/false, a scene object,
+	// X,Y[,Z] for a Vector3 or R,G,B[,A] for a Color.
 	static void Set(Component component, string memberName, string text)
 	{
 		const BindingFlags any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 		MemberInfo member = (MemberInfo)component.GetType().GetField(memberName, any) ?? component.GetType().GetProperty(memberName, any)
 			?? throw new MissingMemberException(component.GetType().Name, memberName);
 		Type type = member is FieldInfo f ? f.FieldType : ((PropertyInfo)member).PropertyType;
-		object value = type == typeof(GameObject) ? GameObject.Find(text) : Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+		float[] n = type == typeof(Vector3) || type == typeof(Color) ? text.Split(',').Select(Number).ToArray() : null;
+		object value = type == typeof(GameObject) ? GameObject.Find(text)
+			: type == typeof(Vector3) && n.Length is 2 or 3 ? new Vector3(n[0], n[1], n.Length > 2 ? n[2] : 0)
+			: type == typeof(Color) && n.Length is 3 or 4 ? new Color(n[0], n[1], n[2], n.Length > 3 ? n[3] : 1)
+			: Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
 		if (member is FieldInfo field) field.SetValue(component, value); else ((PropertyInfo)member).SetValue(component, value);
 	}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 /// <summary>The four kitchens played from the controller's Start to its next button, as a player would.</summary>
@@ -52,6 +53,7 @@ public class KitchenTests
 	{
 		string[] output = Player.Run("""
 			level 2
+			set Golive3Sample tk2dSprite color 1,1,1,0
 			add PizzaScenes PizzaMaking
 			wait 4.2
 			click poweroff PizzaScenes PizzaOvenActive
@@ -67,6 +69,7 @@ public class KitchenTests
 			wait 0.1
 			drag Peice1 -1.6 -0.8
 			wait 0.1
+			drag ChikenPizza 1 0.5
 			drag Peice2 -1.6 -0.8
 			wait 0.1
 			drag Peice3 -1.6 -0.8
@@ -103,11 +106,12 @@ public class KitchenTests
 			wait 1.2
 			click next PizzaScenes next
 			""");
+		Assert.Single(output, "ChikenPizza takes no mouse"); // before the last topping; the last drag of it is taken
 		string[] timer = Player.Shown(output, "TimerTxt");
 		Assert.EndsWith("text \"00:09\"", timer[0]);
 		Assert.EndsWith("text \"00:04\"", timer[1]);
 		Assert.EndsWith("text \"00:00\"", timer[2]);
-		Player.EndsWith(output, "Ad asked for: none shown (stand-in)", "LoadLevel MapScrollable", "PlayerPrefs Level2 = 1");
+		Player.EndsWith(output.Where(line => line != "ChikenPizza takes no mouse").ToArray(), "Ad asked for: none shown (stand-in)", "LoadLevel MapScrollable", "PlayerPrefs Level2 = 1");
 	}
 
 	[Fact]
@@ -185,11 +189,15 @@ public class KitchenTests
 	{
 		string[] output = Player.Run("""
 			level 4
+			set ChoclateToping1Sample tk2dSprite color 1,1,1,0
+			set WhiteToping2Sample tk2dSprite color 1,1,1,0
+			set ChoclateTopingChar3Sample tk2dSprite color 1,1,1,0
+			set WhiteTopingChar3Sample tk2dSprite color 1,1,1,0
 			add DonutScenes DonutIceScene
 			wait 4.2
 			drag Bowl1 1.5 -0.1
 			wait 0.1
-			drag ChocolateSpoon 1.5 -0.1
+			drag ChocolateSpoon 1.5 -0.1 110
 			wait 0.1
 			click PowerOff1 DonutScenes Oven1DoorActive
 			wait 0.1
@@ -201,7 +209,7 @@ public class KitchenTests
 			wait 4.2
 			drag Bowl1 1.5 -0.1
 			wait 0.1
-			drag CreamSpoon 1.5 -0.1
+			drag CreamSpoon 1.5 -0.1 110
 			wait 0.1
 			click PowerOff1 DonutScenes Oven1DoorActive
 			wait 0.1
@@ -213,11 +221,11 @@ public class KitchenTests
 			wait 4.2
 			drag Bowl2 1.5 -0.1
 			wait 0.1
-			drag ChocolateSpoonChar3 -1.8 -0.1
+			drag ChocolateSpoonChar3 -1.8 -0.1 110
 			wait 0.1
 			drag Bowl3 1.5 -0.1
 			wait 0.1
-			drag CreamSpoonChar3 0.1 0
+			drag CreamSpoonChar3 0.1 0 110
 			wait 0.1
 			click PowerOff2Char3 DonutScenes Oven1Char3DoorActive
 			wait 0.1

@@ -9,13 +9,19 @@ public class SceneTests
 	{
 		string[] output = Player.Run("""
 			level MainMenu
+			set Kids Transform localScale 0,0,1
+			set Fun Transform localScale 0,0,1
+			set Studio Transform localScale 0,0,1
+			set MainMenu Transform position 0,9,0
 			add MenuObj MainMenu
 			add logo Logo
-			send logo StartLogo
 			show Kids
+			send logo StartLogo
 			wait 0.5
+			show Kids
 			show Fun
 			wait 0.5
+			show Fun
 			show Studio
 			show MainMenu
 			wait 0.6
@@ -27,13 +33,16 @@ public class SceneTests
 			wait 2
 			show name
 			""");
-		Assert.EndsWith("tween running", Player.Shown(output, "Kids")[0]);
-		Assert.EndsWith("tween running", Player.Shown(output, "Fun")[0]);
+		string[] kids = Player.Shown(output, "Kids"), fun = Player.Shown(output, "Fun");
+		Assert.Contains("scale (0, 0, 1)", kids[0]);
+		Assert.Contains("scale (1, 1, 1)", kids[1]);
+		Assert.EndsWith("tween running", fun[0]);
+		Assert.Contains("scale (1, 1, 1)", fun[1]);
 		Assert.EndsWith("tween running", Player.Shown(output, "Studio")[0]);
 		string[] menu = Player.Shown(output, "MainMenu");
-		Assert.DoesNotContain("tween", menu[0]);
-		Assert.EndsWith("tween running", menu[1]);
-		Assert.DoesNotContain("tween", menu[2]);
+		Assert.Equal("MainMenu: position (0, 9, 0) scale (1, 1, 1) z 0 alpha 1", menu[0]);
+		Assert.Matches("^MainMenu: position \\(0, [1-8]\\.\\d+, 0\\).*tween running$", menu[1]);
+		Assert.Equal("MainMenu: position (0, 0, 0) scale (1, 1, 1) z 0 alpha 1", menu[2]);
 		string[] name = Player.Shown(output, "name");
 		Assert.Single(name[0].Split("LeftArrowEffect").Skip(1));
 		Assert.Equal(2, name[1].Split("LeftArrowEffect").Length - 1);
@@ -72,6 +81,7 @@ public class SceneTests
 	{
 		string[] output = Player.Run("""
 			level MakingMaterial
+			set grid tk2dSprite color 1,1,1,0
 			add makingmaterialparent BurgrToping
 			set makingmaterialparent BurgrToping A1 A1
 			click btn1 makingmaterialparent btn 1
@@ -100,7 +110,7 @@ public class SceneTests
 			click next makingmaterialparent next
 			""");
 		Assert.Equal("btn1 is off", output[1]);
-		Assert.Equal(new[] { "grid: position (0, 0, 0) scale (1, 1, 1) z 0 alpha 1", "grid: position (0, 0, 0) scale (1, 1, 1) z 0 alpha 1" }, Player.Shown(output, "grid"));
+		Assert.Equal(new[] { "grid: position (0, 0, 0) scale (1, 1, 1) z 0 alpha 0", "grid: position (0, 0, 0) scale (1, 1, 1) z 0 alpha 1" }, Player.Shown(output, "grid"));
 		Assert.Matches("^btn1: position \\(4.01, 0.65, 0\\).* alpha 1, tk2dButton on, ButtonEffect", Player.Shown(output, "btn1")[0]);
 		Assert.Contains("dg, jellyeffect", Player.Shown(output, "cheese")[0]);
 		Assert.DoesNotContain("SelectItem", Player.Shown(output, "cheese")[0]);
@@ -179,6 +189,13 @@ public class SceneTests
 	{
 		string script = """
 			level BurgrOrder
+			set cashiertext1 tk2dSprite color 1,1,1,0
+			set costmertext1 tk2dSprite color 1,1,1,0
+			set cash tk2dSprite color 1,1,1,0
+			set cashiertext2 tk2dSprite color 1,1,1,0
+			set costmertext2 tk2dSprite color 1,1,1,0
+			set home Transform localScale 0,0,1
+			set retry Transform localScale 0,0,1
 			add MapObj Map
 			wait 3.05
 			show girl
@@ -198,9 +215,10 @@ public class SceneTests
 			wait 3
 			show costmertext2
 			show girl
-			wait 3.05
-			click home MapObj home
+			wait 3
 			show home
+			wait 0.05
+			click home MapObj home
 			wait 0.5
 			show retry
 			wait 0.5
@@ -220,7 +238,7 @@ public class SceneTests
 		Assert.Equal("1 0", Alphas("costmertext2"));
 		Assert.Equal("home is off", output.Single(line => line.EndsWith(" is off")));
 		string[] home = Player.Shown(output, "home"), retry = Player.Shown(output, "retry");
-		Assert.Contains("tk2dButton off, BoxCollider off", home[0]);
+		Assert.Matches("scale \\(0\\.\\d+, .*tk2dButton off, BoxCollider off size 1x1, tween running$", home[0]);
 		Assert.Contains("tk2dButton off, BoxCollider off", retry[0]);
 		Assert.EndsWith("tween running", retry[0]);
 		Assert.Contains("tk2dButton on, BoxCollider on size 1x1, niddle", home[1]);
@@ -233,6 +251,9 @@ public class SceneTests
 	public void EndMenuButtonsPopInOneByOneThenUnlock()
 	{
 		string script = """
+			set home Transform localScale 0,0,1
+			set retry Transform localScale 0,0,1
+			set rateus Transform localScale 0,0,1
 			add end LastScene
 			send end LastSceneStart
 			click rateus end rateus
@@ -250,11 +271,11 @@ public class SceneTests
 			""";
 		string[] output = Player.Run(script + "\nclick home end home\n");
 		Assert.Equal("rateus is off", output[0]);
-		Assert.Contains("tk2dButton off, BoxCollider off size 1x1, tween running", Player.Shown(output, "home")[0]);
-		Assert.EndsWith("tween running", Player.Shown(output, "retry")[0]);
-		Assert.EndsWith("tween running", Player.Shown(output, "rateus")[0]);
 		foreach (string name in new[] { "home", "retry", "rateus" })
+		{
+			Assert.Matches("scale \\(0\\.\\d+, .*tk2dButton off, BoxCollider off size 1x1, tween running$", Player.Shown(output, name)[0]);
 			Assert.Contains("tk2dButton on, BoxCollider on size 1.46x1.75, niddle", Player.Shown(output, name).Last());
+		}
 		Assert.EndsWith("ParticleSystem playing", Player.Shown(output, "starpar1")[0]);
 		Assert.EndsWith("AudioSource playing", Player.Shown(output, "task1")[0]);
 		Assert.Equal("LoadLevel Scene1", output.Last());

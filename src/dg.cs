@@ -173,14 +173,12 @@ public class dg : MonoBehaviour {
                 GameObject.Find("dr0").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1);
                 iTween.Pause(gameObject);
             }
-            // Glass4 is missing from this list and from the dr2/dr3 lists in OnMouseUp, so
-            // dragging it lights no highlight. Its drop logic in OnMouseDrag still works.
             if (gameObject.transform.name == "Plate1" || gameObject.transform.name == "Sos1" || gameObject.transform.name == "SuchiReadyPlate1" || gameObject.transform.name == "GlassMachineSample1" || gameObject.transform.name == "Plate2" || gameObject.transform.name == "Sos2" || gameObject.transform.name == "SuchiReadyPlate2" || gameObject.transform.name == "GlassMachineSample2" || gameObject.transform.name == "Plate4" || gameObject.transform.name == "Ricepowl2" || gameObject.transform.name == "ReadyRicePlate3" || gameObject.transform.name == "GlassMachineSample4")
             {
                 GameObject.Find("dr2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1);
                 iTween.Pause(gameObject);
             }
-            if (gameObject.transform.name == "Glass1" || gameObject.transform.name == "Glass2" || gameObject.transform.name == "Glass3")
+            if (gameObject.transform.name == "Glass1" || gameObject.transform.name == "Glass2" || gameObject.transform.name == "Glass3" || gameObject.transform.name == "Glass4")
             {
                 GameObject.Find("dr3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1);
                 iTween.Pause(gameObject);
@@ -204,9 +202,7 @@ public class dg : MonoBehaviour {
                 iTween.Pause(gameObject);
             }
 
-            // Only Bowl1Sample lights dr0 on press, but OnMouseUp clears dr0 for Bowl2Sample and
-            // Bowl3Sample as well.
-            if (gameObject.transform.name == "Bowl1Sample")
+            if (gameObject.transform.name == "Bowl1Sample" || gameObject.transform.name == "Bowl2Sample" || gameObject.transform.name == "Bowl3Sample")
             {
                 GameObject.Find("dr0").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1);
                 iTween.Pause(gameObject);
@@ -223,8 +219,6 @@ public class dg : MonoBehaviour {
                 GameObject.Find("dr3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1);
                 iTween.Pause(gameObject);
             }
-            // JuiceGlass2 lights dr4 on press, but OnMouseUp has no JuiceGlass2 case, so dr4 stays
-            // lit after a missed drop.
             if (gameObject.transform.name == "ReadyDonut1Char3" || gameObject.transform.name == "ReadyDonut2Char3")
             {
                 GameObject.Find("dr4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1);
@@ -2387,7 +2381,7 @@ public class dg : MonoBehaviour {
                 GameObject.Find("dr2").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0);
                 iTween.Resume(gameObject);
             }
-            if (gameObject.transform.name == "Glass1" || gameObject.transform.name == "Glass2" || gameObject.transform.name == "Glass3")
+            if (gameObject.transform.name == "Glass1" || gameObject.transform.name == "Glass2" || gameObject.transform.name == "Glass3" || gameObject.transform.name == "Glass4")
             {
                 GameObject.Find("dr3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0);
                 iTween.Resume(gameObject);
@@ -2423,7 +2417,7 @@ public class dg : MonoBehaviour {
                 GameObject.Find("dr3").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0);
                 iTween.Resume(gameObject);
             }
-            if (gameObject.transform.name == "ReadyDonut1Char3" || gameObject.transform.name == "ReadyDonut2Char3")
+            if (gameObject.transform.name == "ReadyDonut1Char3" || gameObject.transform.name == "ReadyDonut2Char3" || gameObject.transform.name == "JuiceGlass2")
             {
                 GameObject.Find("dr4").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0);
                 iTween.Resume(gameObject);
